@@ -7,6 +7,8 @@ using Microsoft.Win32;
 using ErrorEventArgs = Microsoft.Tools.WindowsInstallerXml.Bootstrapper.ErrorEventArgs;
 using System.Diagnostics;
 
+[assembly: BootstrapperApplication(typeof(SetupBootstraper.CustomBootstrapperApplication))]
+
 namespace SetupBootstraper
 {
     public class BundleInformation
