@@ -44,7 +44,7 @@ namespace SetupBootstraper.UISequences
                     UI.SetActionButtonText(UserMessages.UpgradeScreen_ActionButtonText);
                     screenCaption = UserMessages.UpgradeScreen_ScreenCaption;
                     screenComment = string.Format(UserMessages.UpgradeScreen_ScreenComment, Consts.FullProductName);
-                    BootstrapperApplication.SetPlannedAction(LaunchAction.Uninstall);
+                    BootstrapperApplication.SetPlannedAction(LaunchAction.Install);
                     m_currentStep = Step.OperationConfirmation;
                     UI.ShowUpgradePanel();
                     UI.SetAttentionNote(UserMessages.UpgradeScreen_AttentionNote, true);
