@@ -305,6 +305,7 @@ namespace SetupBootstraper
         protected override void OnPlanComplete(PlanCompleteEventArgs args)
         {
             // Signals the waiter before the base handler runs.
+            m_plannedResult = args.Status;
             m_event.Set();
             base.OnPlanComplete(args);
         }
