@@ -154,12 +154,9 @@ namespace SetupBootstraper
                 return;
 
             Action errorInvoker = ProcessError;
-            // Error can arrive on an engine thread, and controls may only be touched on the UI
-            // thread.
-            if (this.InvokeRequired)
-                this.BeginInvoke(errorInvoker);
-            else
-                errorInvoker();
+            // Error arrives on an engine thread, and controls may only be touched on the UI
+            // thread. Always queued: under Mono, InvokeRequired reads false while the form loads.
+            this.BeginInvoke(errorInvoker);
         }
 
         private void ProcessError()
