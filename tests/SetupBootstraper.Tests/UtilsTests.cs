@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace SetupBootstraper.Tests
@@ -10,6 +11,22 @@ namespace SetupBootstraper.Tests
             Utils.ParseCommandLine("\"/opt/old setup/uninstall.sh\" -quiet -x", out string exe, out string args);
             Assert.Equal("/opt/old setup/uninstall.sh", exe);
             Assert.Equal(" -quiet -x", args);
+        }
+
+        [Fact]
+        public void ParseCommandLine_KeepsAnUnquotedPathWithSpacesWhole()
+        {
+            Utils.ParseCommandLine("/opt/old setup/uninstall.sh", out string exe, out string args);
+            Assert.Equal("/opt/old setup/uninstall.sh", exe);
+            Assert.Equal(string.Empty, args);
+        }
+
+        [Fact]
+        public void RunCommandLine_WaitsAndReturnsTheExitCode()
+        {
+            string script = BundleRun.Script("sleep 1\necho \"$@\" > \"$0.ran\"\nexit 3");
+            Assert.Equal(3, Utils.RunCommandLine("\"" + script + "\" a b", true));
+            Assert.Equal("a b\n", File.ReadAllText(BundleRun.Ran(script)));
         }
     }
 }
