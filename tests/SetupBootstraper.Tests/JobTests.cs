@@ -12,8 +12,8 @@ namespace SetupBootstraper.Tests
     /// <summary>One test a job of the application, hosted as Burn hosts it.</summary>
     public class JobTests
     {
-        private const string OldBundle = "{6F1E0B9A-3C2D-4E5F-8A7B-9C0D1E2F3A4B}";
-        private static readonly string OldBundleKey = Consts.CurrentUserUninstPath + "\\" + OldBundle;
+        internal const string OldBundle = "{6F1E0B9A-3C2D-4E5F-8A7B-9C0D1E2F3A4B}";
+        internal static readonly string OldBundleKey = Consts.CurrentUserUninstPath + "\\" + OldBundle;
 
         internal static void DeleteKey(string key)
         {

@@ -11,12 +11,9 @@ namespace SetupBootstraper.Tests
     /// <summary>The rules and error paths that the jobs rest on.</summary>
     public class RuleTests
     {
-        private const string OldBundle = "{0A1B2C3D-4E5F-6A7B-8C9D-0E1F2A3B4C5D}";
-        private static readonly string OldBundleKey = Consts.CurrentUserUninstPath + "\\" + OldBundle;
-
         [Theory]
         [InlineData("-installed")]
-        [InlineData("-related MajorUpgrade " + OldBundle)]
+        [InlineData("-related MajorUpgrade " + JobTests.OldBundle)]
         public void RunningProduct_RefusesTheActionWithTheErrorPanel(string settings)
         {
             string mutexName = (string)typeof(CustomBootstrapperApplication)
@@ -44,19 +41,19 @@ namespace SetupBootstraper.Tests
         public void GetPreviousVersionName_ReadsTheRelatedBundleKeyOrGivesThePlaceholder()
         {
             BurnEngine engine;
-            CustomBootstrapperApplication application = RelatedTo(OldBundle, out engine);
-            Registry.SetValue(OldBundleKey, "DisplayName", "Old bundle");
-            Registry.SetValue(OldBundleKey, "DisplayVersion", "1.2.3");
+            CustomBootstrapperApplication application = RelatedTo(JobTests.OldBundle, out engine);
+            Registry.SetValue(JobTests.OldBundleKey, "DisplayName", "Old bundle");
+            Registry.SetValue(JobTests.OldBundleKey, "DisplayVersion", "1.2.3");
             try
             {
                 Assert.Equal("Old bundle 1.2.3", application.GetPreviousVersionName());
 
-                Registry.CurrentUser.OpenSubKey(OldBundleKey.Substring("HKEY_CURRENT_USER\\".Length), true).DeleteValue("DisplayVersion");
+                Registry.CurrentUser.OpenSubKey(JobTests.OldBundleKey.Substring("HKEY_CURRENT_USER\\".Length), true).DeleteValue("DisplayVersion");
                 Assert.Equal("can't get version", application.GetPreviousVersionName());
             }
             finally
             {
-                JobTests.DeleteKey(OldBundleKey);
+                JobTests.DeleteKey(JobTests.OldBundleKey);
             }
         }
 
@@ -64,14 +61,14 @@ namespace SetupBootstraper.Tests
         public void ProgramAndOldUninstallerWithoutRegistryValues_AreLoggedAndNothingStarts()
         {
             BurnEngine engine;
-            CustomBootstrapperApplication application = RelatedTo(OldBundle, out engine);
+            CustomBootstrapperApplication application = RelatedTo(JobTests.OldBundle, out engine);
             JobTests.DeleteKey(Consts.ProgramRegKey);
 
             application.LaunchInstalledProgram();
             application.UninstallPreviousProduct();
 
             Assert.Contains("Error: cant get value of regKey: " + Consts.ProgramRegKey, engine.LogLines);
-            Assert.Contains("Error: cant get value of regKey: " + OldBundleKey, engine.LogLines);
+            Assert.Contains("Error: cant get value of regKey: " + JobTests.OldBundleKey, engine.LogLines);
         }
     }
 }
