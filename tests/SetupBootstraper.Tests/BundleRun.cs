@@ -26,10 +26,16 @@ namespace SetupBootstraper.Tests
 
         public BundleRun(params string[] args)
         {
-            Command command;
-            Engine = BurnEngine.FromArgs(args, out command);
-            Bootstrapper = (CustomBootstrapperApplication)new BootstrapperApplicationFactory().Create(Engine, ref command);
+            Bootstrapper = Host(args, out Engine);
             m_exit = Task.Factory.StartNew(() => Engine.Run(Bootstrapper), TaskCreationOptions.LongRunning);
+        }
+
+        /// <summary>The application as BootstrapperCore's factory creates it for the stand-in's engine.</summary>
+        public static CustomBootstrapperApplication Host(string[] args, out BurnEngine engine)
+        {
+            Command command;
+            engine = BurnEngine.FromArgs(args, out command);
+            return (CustomBootstrapperApplication)new BootstrapperApplicationFactory().Create(engine, ref command);
         }
 
         public string Log

@@ -15,9 +15,15 @@ namespace SetupBootstraper.Tests
         internal const string OldBundle = "{6F1E0B9A-3C2D-4E5F-8A7B-9C0D1E2F3A4B}";
         internal static readonly string OldBundleKey = Consts.CurrentUserUninstPath + "\\" + OldBundle;
 
+        /// <summary>The path of a full HKEY_CURRENT_USER key below Registry.CurrentUser.</summary>
+        internal static string UserSubKey(string key)
+        {
+            return key.Substring("HKEY_CURRENT_USER\\".Length);
+        }
+
         internal static void DeleteKey(string key)
         {
-            Registry.CurrentUser.DeleteSubKeyTree(key.Substring("HKEY_CURRENT_USER\\".Length), false);
+            Registry.CurrentUser.DeleteSubKeyTree(UserSubKey(key), false);
         }
 
         [Fact]

@@ -30,9 +30,7 @@ namespace SetupBootstraper.Tests
         /// <summary>The application after the engine reported the related bundle, with the engine not running.</summary>
         private static CustomBootstrapperApplication RelatedTo(string bundle, out BurnEngine engine)
         {
-            Command command;
-            engine = BurnEngine.FromArgs(new string[0], out command);
-            var application = (CustomBootstrapperApplication)new BootstrapperApplicationFactory().Create(engine, ref command);
+            CustomBootstrapperApplication application = BundleRun.Host(new string[0], out engine);
             ((IBootstrapperApplication)application).OnDetectRelatedBundle(bundle, RelationType.Upgrade, string.Empty, false, 0, RelatedOperation.MajorUpgrade);
             return application;
         }
@@ -48,7 +46,7 @@ namespace SetupBootstraper.Tests
             {
                 Assert.Equal("Old bundle 1.2.3", application.GetPreviousVersionName());
 
-                Registry.CurrentUser.OpenSubKey(JobTests.OldBundleKey.Substring("HKEY_CURRENT_USER\\".Length), true).DeleteValue("DisplayVersion");
+                Registry.CurrentUser.OpenSubKey(JobTests.UserSubKey(JobTests.OldBundleKey), true).DeleteValue("DisplayVersion");
                 Assert.Equal("can't get version", application.GetPreviousVersionName());
             }
             finally
