@@ -78,9 +78,10 @@ namespace SetupBootstraper.Tests
             }
         }
 
+        /// <summary>Reads on the UI thread, after what is queued there: Mono's Invoke can run on the caller's thread.</summary>
         public T Read<T>(Func<MainForm, T> read)
         {
-            return (T)Form.Invoke(new Func<T>(() => read(m_form)));
+            return (T)Form.EndInvoke(m_form.BeginInvoke(new Func<T>(() => read(m_form))));
         }
 
         public string Text(string control)
