@@ -161,6 +161,8 @@ namespace SetupBootstraper
 
         private void ProcessError()
         {
+            // No scenario yet: the detection completion that follows must not cover the error.
+            EnabledDetectionReaction = false;
             this.HidePanels();
             this.ShowErrorPanel();
             this.HideCancelButton();

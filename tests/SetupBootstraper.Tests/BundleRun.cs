@@ -64,7 +64,7 @@ namespace SetupBootstraper.Tests
             }
         }
 
-        /// <summary>The window, once detection has chosen its screen.</summary>
+        /// <summary>The window, once detection has chosen its screen or an error has shown its panel.</summary>
         public MainForm Form
         {
             get
@@ -72,7 +72,7 @@ namespace SetupBootstraper.Tests
                 if (m_form == null)
                 {
                     m_form = WaitFor(() => Application.OpenForms.OfType<MainForm>().FirstOrDefault(f => f.IsHandleCreated));
-                    WaitFor(() => Text("screenCaption") != "not set" ? "chosen" : null);
+                    WaitFor(() => Text("screenCaption") != "not set" || Text("textStopText").StartsWith("Error while") ? "shown" : null);
                 }
                 return m_form;
             }

@@ -159,7 +159,13 @@ namespace SetupBootstraper.Tests
         {
             using (var run = new BundleRun("-fail", "detect", "no network"))
             {
+                BundleRun.WaitFor(() => run.Log.Contains("MainForm.OnDetectPackageComplete") ? run : null);
+                Assert.True(run.Visible("panelError"));
+                Assert.False(run.Visible("panelLicenseAgreement"));
                 Assert.Equal("Error while installing: no network", run.Text("textStopText"));
+                run.Press();
+                Assert.Equal(0, run.ExitCode);
+                Assert.DoesNotContain("Plan begin", run.Log);
             }
         }
 
