@@ -41,6 +41,11 @@ namespace SetupBootstraper
                             hadQuote = true;
                         }
                     }
+                    else if (!quoted && p_cmdLine[i] == ' ')
+                    {
+                        // an unquoted path ends at the first space
+                        delimiterQuote = true;
+                    }
                     else
                     {
                         programNameLength++;

@@ -13,12 +13,15 @@ namespace SetupBootstraper.Tests
             Assert.Equal(" -quiet -x", args);
         }
 
-        [Fact]
-        public void ParseCommandLine_KeepsAnUnquotedPathWithSpacesWhole()
+        [Theory]
+        [InlineData("/opt/setup/uninstall.sh", "")]
+        [InlineData("/opt/setup/uninstall.sh -quiet -x", " -quiet -x")]
+        [InlineData("/opt/setup/uninstall.sh \"-log file\"", " \"-log file\"")]
+        public void ParseCommandLine_EndsAnUnquotedPathAtTheFirstSpace(string commandLine, string arguments)
         {
-            Utils.ParseCommandLine("/opt/old setup/uninstall.sh", out string exe, out string args);
-            Assert.Equal("/opt/old setup/uninstall.sh", exe);
-            Assert.Equal(string.Empty, args);
+            Utils.ParseCommandLine(commandLine, out string exe, out string args);
+            Assert.Equal("/opt/setup/uninstall.sh", exe);
+            Assert.Equal(arguments, args);
         }
 
         [Fact]
