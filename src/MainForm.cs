@@ -341,8 +341,10 @@ namespace SetupBootstraper
         protected void OnProgress(Object p_sender, ProgressEventArgs p_progressEventArgs)
         {
             // progressBar keeps the default 0 to 100 range, which matches a percentage. Values
-            // outside it throw ArgumentOutOfRangeException.
-            this.progressBar.Value = p_progressEventArgs.OverallPercentage;
+            // outside it throw ArgumentOutOfRangeException. Progress arrives on the engine thread,
+            // so the bar is set on the UI thread.
+            Action progressInvoker = () => this.progressBar.Value = p_progressEventArgs.OverallPercentage;
+            this.BeginInvoke(progressInvoker);
         }
 
         /// <summary>

@@ -81,7 +81,9 @@ namespace SetupBootstraper.Tests
         /// <summary>Reads on the UI thread, after what is queued there: Mono's Invoke can run on the caller's thread.</summary>
         public T Read<T>(Func<MainForm, T> read)
         {
-            return (T)Form.EndInvoke(m_form.BeginInvoke(new Func<T>(() => read(m_form))));
+            IAsyncResult reading = Form.BeginInvoke(new Func<T>(() => read(m_form)));
+            Assert.True(reading.AsyncWaitHandle.WaitOne(30000), "the window does not answer");
+            return (T)m_form.EndInvoke(reading);
         }
 
         public string Text(string control)

@@ -172,10 +172,19 @@ namespace SetupBootstraper.Tests
         [Fact]
         public void Progress_BarHoldsTheEngineOverallPercentage()
         {
-            using (var run = new BundleRun())
+            // Controls touched off the UI thread throw, as under a debugger on Windows.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                run.Press();
-                Assert.Equal(100, run.Read(f => ((ProgressBar)f.Controls.Find("progressBar", true)[0]).Value));
+                using (var run = new BundleRun())
+                {
+                    run.Press();
+                    Assert.Equal(100, run.Read(f => ((ProgressBar)f.Controls.Find("progressBar", true)[0]).Value));
+                }
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
             }
         }
 
