@@ -272,9 +272,11 @@ namespace SetupBootstraper
                 Engine.Plan(Command.Action);
                 WaitCompleted();
                 if (m_plannedResult != 0)
+                {
                     Engine.Quit(m_plannedResult);
+                    return;
+                }
 
-                // Apply starts even after Quit is requested for a nonzero plan result.
                 Engine.Apply(IntPtr.Zero);
                 WaitCompleted();
                 Engine.Quit((int)m_applyResult);
