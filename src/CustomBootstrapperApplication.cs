@@ -153,19 +153,19 @@ namespace SetupBootstraper
             object uninstallerPath;
             try
             {
-                uninstallerPath = Registry.GetValue(@"HKEY_CURRENT_USER\Software\PrivaLix\Office 365 Backup", @"MainExecutable", null);
+                uninstallerPath = Registry.GetValue(Consts.ProgramRegKey, @"MainExecutable", null);
 
             }
             catch(Exception exc)
             {
-                LogError("cant get value of regKey: " + @"HKEY_CURRENT_USER\Software\PrivaLix\Office 365 Backup");
+                LogError("cant get value of regKey: " + Consts.ProgramRegKey);
                 LogError("\t exception: " + exc);
                 throw;
             }
          
             if (null == uninstallerPath)
             {
-                LogError("cant get value of regKey: " + @"HKEY_CURRENT_USER\Software\PrivaLix\Office 365 Backup");
+                LogError("cant get value of regKey: " + Consts.ProgramRegKey);
                 return;
             }
 
@@ -192,7 +192,7 @@ namespace SetupBootstraper
         {
             Log("unistalling related product");
             var prodCode = RelatedBundleInformation.ProductCode;
-            string registryPath = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Uninstall\" + prodCode;
+            string registryPath = Consts.CurrentUserUninstPath + @"\" + prodCode;
             object uninstallerPath = Registry.GetValue(registryPath, @"QuietUninstallString", null);
             if (null == uninstallerPath)
             {
@@ -220,7 +220,7 @@ namespace SetupBootstraper
         public string GetPreviousVersionName()
         {
             var prodCode = RelatedBundleInformation.ProductCode;
-            string registryPath = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Uninstall\" + prodCode;
+            string registryPath = Consts.CurrentUserUninstPath + @"\" + prodCode;
             object displayName = Registry.GetValue(registryPath, @"DisplayName", null);
             object displayVersion = Registry.GetValue(registryPath, @"DisplayVersion", null);
             if ((null == displayName) || (null == displayVersion))

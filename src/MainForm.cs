@@ -142,7 +142,7 @@ namespace SetupBootstraper
             BootstrapperApplication.DetectComplete += OnDetectPackage;
             EnabledDetectionReaction = true;
             BootstrapperApplication.Engine.Detect();
-            this.Text =string.Format(UserMessages.MainWindowCaption,"PrivaLix Office 365 Backup Freeware") + " (" +  BootstrapperApplication.Version + ")";
+            this.Text =string.Format(UserMessages.MainWindowCaption,Consts.FullProductName) + " (" +  BootstrapperApplication.Version + ")";
             
         }
 

@@ -13,7 +13,7 @@ namespace SetupBootstraper.UISequences
          
 
             UI.SetActionButtonText(UserMessages.LicenseScreen_ActionButtonText);
-            string screenComment = string.Format(UserMessages.LicenseScreen_ScreenComment, "PrivaLix Office 365 Backup Freeware");
+            string screenComment = string.Format(UserMessages.LicenseScreen_ScreenComment, Consts.FullProductName);
                               
             UI.SetSreenCaption(UserMessages.LicenseScreen_ScreenCaption, screenComment);
             UI.SetAttentionNote(UserMessages.LicenseScreen_AttentionNote, true);
@@ -29,7 +29,7 @@ namespace SetupBootstraper.UISequences
         /// </summary>
         public override void NextStep()
         {
-            string screenComment = string.Format(UserMessages.ProgressScreen_Installation_ScreenComment, "PrivaLix Office 365 Backup Freeware");
+            string screenComment = string.Format(UserMessages.ProgressScreen_Installation_ScreenComment, Consts.FullProductName);
 
             switch (m_currentStep)
             {
@@ -86,12 +86,12 @@ namespace SetupBootstraper.UISequences
         {
             m_currentStep = Step.ActionResult;
             UI.ShowResultsPanel();
-            string resultsTitle = string.Format(UserMessages.ResultScreen_Installation_ScreenCaption, "PrivaLix Office 365 Backup Freeware");
+            string resultsTitle = string.Format(UserMessages.ResultScreen_Installation_ScreenCaption, Consts.FullProductName);
             UI.SetResultsText(resultsTitle);
 
             UI.SetSreenCaption(UserMessages.ProgressScreen_InstallationCompleted_ScreenCaption, resultsTitle);
           
-            UI.ShowResultsCheckBox(string.Format(UserMessages.ResultsCheckText_RunProgram, "PrivaLix Office 365 Backup Freeware"));
+            UI.ShowResultsCheckBox(string.Format(UserMessages.ResultsCheckText_RunProgram, Consts.FullProductName));
             UI.SetAttentionNote(string.Empty, false);
 
             UI.SetActionButtonText(UserMessages.ResultScreen_ActionButtonText);
