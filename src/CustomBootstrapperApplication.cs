@@ -133,11 +133,11 @@ namespace SetupBootstraper
             ProcessModule currentModule = Process.GetCurrentProcess().MainModule;
             FileVersionInfo info = FileVersionInfo.GetVersionInfo(currentModule.FileName);
             Log("Original file name is: " + info.OriginalFilename);
-            string backuperInstallerRegistryKey = Environment.GetFolderPath(Environment.SpecialFolder.
+            string localApplicationData = Environment.GetFolderPath(Environment.SpecialFolder.
             LocalApplicationData);
 
             Engine.StringVariables["UNINSTALLER_PATH"] = string.Format("{0}\\{1}\\{2}\\{3}",
-               backuperInstallerRegistryKey,
+               localApplicationData,
                "Package Cache",
                providerKey,
                info.OriginalFilename); ;
@@ -150,10 +150,10 @@ namespace SetupBootstraper
         /// </summary>
         public void LaunchInstalledProgram()
         {
-            object uninstallerPath;
+            object mainExecutable;
             try
             {
-                uninstallerPath = Registry.GetValue(Consts.ProgramRegKey, @"MainExecutable", null);
+                mainExecutable = Registry.GetValue(Consts.ProgramRegKey, @"MainExecutable", null);
 
             }
             catch(Exception exc)
@@ -163,13 +163,13 @@ namespace SetupBootstraper
                 throw;
             }
          
-            if (null == uninstallerPath)
+            if (null == mainExecutable)
             {
                 LogError("cant get value of regKey: " + Consts.ProgramRegKey);
                 return;
             }
 
-            var backuperPath = (string)uninstallerPath;
+            var backuperPath = (string)mainExecutable;
             try
             {
                 Log("starting application " + backuperPath);
