@@ -41,7 +41,6 @@ namespace SetupBootstraper
 
 
         public CustomBootstrapperApplication()
-            : base()
         {
             m_event = new AutoResetEvent(false);
         }
@@ -140,7 +139,7 @@ namespace SetupBootstraper
                localApplicationData,
                "Package Cache",
                providerKey,
-               info.OriginalFilename); ;
+               info.OriginalFilename);
         }
 
         /// <summary>
@@ -228,8 +227,7 @@ namespace SetupBootstraper
                 LogError("cant get value of regKey: " + registryPath);
                 return "can't get version";
             }
-            string result = (string)displayName + " " + (string)displayVersion;
-            return result;
+            return (string)displayName + " " + (string)displayVersion;
         }
 
         internal Result FinalResult { get; set; }

@@ -69,7 +69,7 @@ namespace SetupBootstraper
 
                 this.m_bootstrapperApplication = value;
 
-                BootstrapperApplication.Error += new EventHandler<Microsoft.Tools.WindowsInstallerXml.Bootstrapper.ErrorEventArgs>(OnBootstrapperError);
+                BootstrapperApplication.Error += OnBootstrapperError;
                 this.m_bootstrapperApplication.Progress += OnProgress;
             }
         }
@@ -376,8 +376,7 @@ namespace SetupBootstraper
 
         public DialogResult ShowMessageBox(string p_messageText)
         {
-            DialogResult result = MessageBox.Show(this, p_messageText, this.Text, MessageBoxButtons.OKCancel);
-            return result;
+            return MessageBox.Show(this, p_messageText, this.Text, MessageBoxButtons.OKCancel);
         }
 
         public void HideCancelButton()

@@ -1,5 +1,3 @@
-using Action = System.Action;
-
 namespace SetupBootstraper.UISequences
 {
     /// <summary>
